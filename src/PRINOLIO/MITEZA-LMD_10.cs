@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class MANUAL_NAME
 {
@@ -100,22 +101,26 @@ namespace PRINOLIO
 
         public static int IndexOf(List<byte> array, byte search1, byte search2, int iStart = 0)
         {
-            return default(int);
+            for (int i = iStart; i < array.Count - 1; i++)
+            {
+                if (array[i] == search1 && array[i + 1] == search2) return i;
+            }
+            return -1;
         }
 
         public static DateTime UnixTimeStampToDateTime(double unixTimeStamp)
         {
-            return default(DateTime);
+            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(unixTimeStamp).ToLocalTime();
         }
 
         public static double ConvertToUnixTimestamp(DateTime date)
         {
-            return default(double);
+            return (date.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
         }
 
         public static double ParseDouble(string str)
         {
-            return default(double);
+            return double.Parse(str.Replace(',', '.'), CultureInfo.InvariantCulture);
         }
     }
 }

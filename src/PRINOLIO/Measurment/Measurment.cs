@@ -137,7 +137,10 @@ namespace PRINOLIO.Measurment {
                 if (val.Lux > m.Max) m.Max = val.Lux;
             });
 
-            m.Median = (double)((m.Max - m.Min) / 2);
+            List<Value> sorted = new List<Value>(m.Values);
+            sorted.Sort(CompareByLuxAsc);
+            int mid = sorted.Count / 2;
+            m.Median = sorted.Count % 2 == 1 ? sorted[mid].Lux : (sorted[mid - 1].Lux + sorted[mid].Lux) / 2;
             m.Spanne = m.Max - m.Min; // Spannweite
         }
         private void HandleExportDataNeeded(object sender, ExportDataNeededEventArgs args) {
