@@ -23,6 +23,7 @@ namespace PRINOLIO
 
         public ExportSettingsMITEZA(PRINOLIO_Globals.ExportType t)
         {
+            this.Typ = t;
         }
     }
     public class PRINOLIO_Globals

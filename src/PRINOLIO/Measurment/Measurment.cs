@@ -92,6 +92,7 @@ namespace PRINOLIO.Measurment {
             this.isLive = false;
             this.SampleRate = sRate;
             this.Values = new List<Value>();
+            this.ExportDataNeeded += this.HandleExportDataNeeded;
         }
 
         public string getDauerString() {
@@ -151,7 +152,7 @@ namespace PRINOLIO.Measurment {
 
             Measurment mee = this;
 
-            foreach (Value v in mee.Values) {
+            foreach (Value v in args.Settings is ExportSettingsMITEZA s && s.Typ == PRINOLIO_Globals.ExportType.SELECTED_RECORDS ? s.SelectedValues : mee.Values) {
                 // One row per reading as "Nr;date time;lux", ended by CRLF. Lux is turned into
                 // text with the current thread culture.
                 strBd.Append(v.Nr + ";" + v.GetDate() + " " + v.GetTime() + ";" + v.Lux);
