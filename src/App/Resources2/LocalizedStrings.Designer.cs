@@ -22,424 +22,428 @@ namespace App.Resources2 {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
-                return null;
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager(global::PRINOLIO.PRINOLIO_Globals.csLocation, typeof(LocalizedStrings).Assembly);
+                }
+                return resourceMan;
             }
         }
         
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
             get {
-                return null;
+                return resourceCulture;
             }
             set {
+                resourceCulture = value;
             }
         }
 
         internal static string sChartSaved {
             get {
-                return null;
+                return ResourceManager.GetString("sChartSaved", resourceCulture);
             }
         }
         
         internal static string sConfigREC {
             get {
-                return null;
+                return ResourceManager.GetString("sConfigREC", resourceCulture);
             }
         }
         
         internal static string sConnected {
             get {
-                return null;
+                return ResourceManager.GetString("sConnected", resourceCulture);
             }
         }
         
         internal static string sDataReceived {
             get {
-                return null;
+                return ResourceManager.GetString("sDataReceived", resourceCulture);
             }
         }
         
         internal static string sDialogSettings {
             get {
-                return null;
+                return ResourceManager.GetString("sDialogSettings", resourceCulture);
             }
         }
         
         internal static string sDisconnected {
             get {
-                return null;
+                return ResourceManager.GetString("sDisconnected", resourceCulture);
             }
         }
         
         internal static string sDlgSessionName {
             get {
-                return null;
+                return ResourceManager.GetString("sDlgSessionName", resourceCulture);
             }
         }
 
         internal static string sError {
             get {
-                return null;
+                return ResourceManager.GetString("sError", resourceCulture);
             }
         }
         
         internal static string sErrorSamplingPointsBetween132000 {
             get {
-                return null;
+                return ResourceManager.GetString("sErrorSamplingPointsBetween132000", resourceCulture);
             }
         }
         
         internal static string sExportTitle {
             get {
-                return null;
+                return ResourceManager.GetString("sExportTitle", resourceCulture);
             }
         }
         
         internal static string sExportType1 {
             get {
-                return null;
+                return ResourceManager.GetString("sExportType1", resourceCulture);
             }
         }
         
         internal static string sExportType2 {
             get {
-                return null;
+                return ResourceManager.GetString("sExportType2", resourceCulture);
             }
         }
         
         internal static string sGridDate {
             get {
-                return null;
+                return ResourceManager.GetString("sGridDate", resourceCulture);
             }
         }
 
         internal static string sGridLux {
             get {
-                return null;
+                return ResourceManager.GetString("sGridLux", resourceCulture);
             }
         }
 
         internal static string sGridNr {
             get {
-                return null;
+                return ResourceManager.GetString("sGridNr", resourceCulture);
             }
         }
         
         internal static string sGridTime {
             get {
-                return null;
+                return ResourceManager.GetString("sGridTime", resourceCulture);
             }
         }
         
         internal static string sImportTitle {
             get {
-                return null;
+                return ResourceManager.GetString("sImportTitle", resourceCulture);
             }
         }
         
         internal static string sLblConnection {
             get {
-                return null;
+                return ResourceManager.GetString("sLblConnection", resourceCulture);
             }
         }
         
         internal static string sLblData {
             get {
-                return null;
+                return ResourceManager.GetString("sLblData", resourceCulture);
             }
         }
         
         internal static string sLblGraphic {
             get {
-                return null;
+                return ResourceManager.GetString("sLblGraphic", resourceCulture);
             }
         }
         
         internal static string sLblRECWarning {
             get {
-                return null;
+                return ResourceManager.GetString("sLblRECWarning", resourceCulture);
             }
         }
 
         internal static string sLblSamplingPoints {
             get {
-                return null;
+                return ResourceManager.GetString("sLblSamplingPoints", resourceCulture);
             }
         }
 
         internal static string sLblSamplingRate {
             get {
-                return null;
+                return ResourceManager.GetString("sLblSamplingRate", resourceCulture);
             }
         }
 
         internal static string sLblStartTime {
             get {
-                return null;
+                return ResourceManager.GetString("sLblStartTime", resourceCulture);
             }
         }
         
         internal static string sMessageBoxInformation {
             get {
-                return null;
+                return ResourceManager.GetString("sMessageBoxInformation", resourceCulture);
             }
         }
 
         internal static string sMode {
             get {
-                return null;
+                return ResourceManager.GetString("sMode", resourceCulture);
             }
         }
         
         internal static string sModeAfterSetup {
             get {
-                return null;
+                return ResourceManager.GetString("sModeAfterSetup", resourceCulture);
             }
         }
         
         internal static string sModeByButton {
             get {
-                return null;
+                return ResourceManager.GetString("sModeByButton", resourceCulture);
             }
         }
         
         internal static string sModeTimingStart {
             get {
-                return null;
+                return ResourceManager.GetString("sModeTimingStart", resourceCulture);
             }
         }
         
         internal static string sSaveChart {
             get {
-                return null;
+                return ResourceManager.GetString("sSaveChart", resourceCulture);
             }
         }
         
         internal static string sSettingsDateFormat {
             get {
-                return null;
+                return ResourceManager.GetString("sSettingsDateFormat", resourceCulture);
             }
         }
         
         internal static string sSettingsFormat {
             get {
-                return null;
+                return ResourceManager.GetString("sSettingsFormat", resourceCulture);
             }
         }
         
         internal static string sSettingsTimeFormat {
             get {
-                return null;
+                return ResourceManager.GetString("sSettingsTimeFormat", resourceCulture);
             }
         }
         
         internal static string sSoftwareUpdate {
             get {
-                return null;
+                return ResourceManager.GetString("sSoftwareUpdate", resourceCulture);
             }
         }
         
         internal static string sStatistics {
             get {
-                return null;
+                return ResourceManager.GetString("sStatistics", resourceCulture);
             }
         }
         
         internal static string sStatsAvg {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsAvg", resourceCulture);
             }
         }
         
         internal static string sStatsCount {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsCount", resourceCulture);
             }
         }
         
         internal static string sStatsDauer {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsDauer", resourceCulture);
             }
         }
 
         internal static string sStatsMax {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsMax", resourceCulture);
             }
         }
         
         internal static string sStatsMedian {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsMedian", resourceCulture);
             }
         }
         
         internal static string sStatsMin {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsMin", resourceCulture);
             }
         }
         
         internal static string sStatsSpanne {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsSpanne", resourceCulture);
             }
         }
         
         internal static string sStatsStdAbw {
             get {
-                return null;
+                return ResourceManager.GetString("sStatsStdAbw", resourceCulture);
             }
         }
 
         internal static string sStatusEndTime {
             get {
-                return null;
+                return ResourceManager.GetString("sStatusEndTime", resourceCulture);
             }
         }
         
         internal static string sStatusStartTime {
             get {
-                return null;
+                return ResourceManager.GetString("sStatusStartTime", resourceCulture);
             }
         }
 
         internal static string sTextConnection {
             get {
-                return null;
+                return ResourceManager.GetString("sTextConnection", resourceCulture);
             }
         }
         
         internal static string sTextDelimiter {
             get {
-                return null;
+                return ResourceManager.GetString("sTextDelimiter", resourceCulture);
             }
         }
         
         internal static string sTextPort {
             get {
-                return null;
+                return ResourceManager.GetString("sTextPort", resourceCulture);
             }
         }
         
         internal static string sTextSession {
             get {
-                return null;
+                return ResourceManager.GetString("sTextSession", resourceCulture);
             }
         }
         
         internal static string sTextUnknownError {
             get {
-                return null;
+                return ResourceManager.GetString("sTextUnknownError", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnApply {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnApply", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnClose {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnClose", resourceCulture);
             }
         }
 
         internal static string sToolTip_btnConnect {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnConnect", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnDisconnect {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnDisconnect", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnDots {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnDots", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnExport {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnExport", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnHome {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnHome", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnImport {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnImport", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnLoad {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnLoad", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnMove {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnMove", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnPrint {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnPrint", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnRec {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnRec", resourceCulture);
             }
         }
 
         internal static string sToolTip_btnSave {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnSave", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnSaveImage {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnSaveImage", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnStart {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnStart", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnStop {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnStop", resourceCulture);
             }
         }
         
         internal static string sToolTip_btnZoom {
             get {
-                return null;
+                return ResourceManager.GetString("sToolTip_btnZoom", resourceCulture);
             }
         }
         
         internal static string sUnit {
             get {
-                return null;
+                return ResourceManager.GetString("sUnit", resourceCulture);
             }
         }
     }
