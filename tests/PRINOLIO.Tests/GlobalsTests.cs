@@ -16,12 +16,12 @@ namespace PRINOLIO.Tests {
         }
 
         [Fact]
-        public void UnixTimestampsRoundTripInLocalTime() {
-            DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            Assert.Equal(epoch.AddSeconds(1765634709).ToLocalTime(), PRINOLIO_Globals.UnixTimeStampToDateTime(1765634709));
-            DateTime local = new DateTime(2026, 12, 13, 14, 5, 9, DateTimeKind.Local);
-            Assert.Equal((local.ToUniversalTime() - epoch).TotalSeconds, PRINOLIO_Globals.ConvertToUnixTimestamp(local));
-            Assert.Equal(local, PRINOLIO_Globals.UnixTimeStampToDateTime(PRINOLIO_Globals.ConvertToUnixTimestamp(local)));
+        public void UnixTimestampsCountSecondsSince1970InLocalTime() {
+            DateTime dayTwo = new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc).ToLocalTime();
+            DateTime read = PRINOLIO_Globals.UnixTimeStampToDateTime(86400.5);
+            Assert.Equal(dayTwo.AddSeconds(0.5), read);
+            Assert.Equal(DateTimeKind.Local, read.Kind);
+            Assert.Equal(86400.5, PRINOLIO_Globals.ConvertToUnixTimestamp(read));
         }
 
         [Fact]
