@@ -150,9 +150,7 @@ namespace PRINOLIO.Measurment {
 
             StringBuilder strBd = new StringBuilder("");
 
-            Measurment mee = this;
-
-            foreach (Value v in args.Settings is ExportSettingsMITEZA s && s.Typ == PRINOLIO_Globals.ExportType.SELECTED_RECORDS ? s.SelectedValues : mee.Values) {
+            foreach (Value v in args.Settings is ExportSettingsMITEZA s && s.Typ == PRINOLIO_Globals.ExportType.SELECTED_RECORDS ? s.SelectedValues : this.Values) {
                 // One row per reading as "Nr;date time;lux", ended by CRLF. Lux is turned into
                 // text with the current thread culture.
                 strBd.Append(v.Nr + ";" + v.GetDate() + " " + v.GetTime() + ";" + v.Lux);
